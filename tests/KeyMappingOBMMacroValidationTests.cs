@@ -2,7 +2,6 @@ using Contract.Common;
 using Contract.MacroLib;
 using Contract.MappingsLib;
 using Ixtelin.Synapse3.Common;
-using System.Collections.Generic;
 using Xunit;
 
 namespace Ixtelin.Synapse3.KeyboardViewModel.Tests
@@ -71,8 +70,8 @@ namespace Ixtelin.Synapse3.KeyboardViewModel.Tests
         {
             Select(true);
             Assert.True(validation.IsValid(new Macro()));
-            var textAndKey = new List<MacroEvent> { new MacroEvent { Type = MacroEventType.Text }, new MacroEvent { Type = MacroEventType.Key } };
-            Assert.True(validation.IsValid(new Macro { MacroEvents = textAndKey }));
+            var textAndKey = new Macro { MacroEvents = { new MacroEvent { Type = MacroEventType.Text }, new MacroEvent { Type = MacroEventType.Key } } };
+            Assert.True(validation.IsValid(textAndKey));
             var noPoints = new MacroEvent { Type = MacroEventType.MouseMovement };
             Assert.False(validation.IsValid(new Macro { MacroEvents = { noPoints } }));
             Assert.True(validation.IsValid(new Macro { MacroEvents = { Movement(3) } }));
