@@ -23,10 +23,9 @@ namespace Ixtelin.Synapse3.KeyboardViewModel
                 return result;
             }
 
-            var mappingGroup = mapping.MappingGroup;
             // A group not listed here, or a mouse or sensitivity assignment not listed below,
             // keeps the initial true and is accepted.
-            switch (mappingGroup)
+            switch (mapping.MappingGroup)
             {
                 case MappingGroup.Keyboard:
                 case MappingGroup.Macro:
@@ -58,8 +57,7 @@ namespace Ixtelin.Synapse3.KeyboardViewModel
                     }
                     break;
                 case MappingGroup.Sensitivity:
-                    var sensitivityGroup = mapping.SensitivityGroup;
-                    switch (sensitivityGroup.SensitivityAssignment)
+                    switch (mapping.SensitivityGroup.SensitivityAssignment)
                     {
                         case SensitivityAssignment.SniperMode1:
                         case SensitivityAssignment.SniperMode2:
@@ -73,8 +71,7 @@ namespace Ixtelin.Synapse3.KeyboardViewModel
                     }
                     break;
                 case MappingGroup.Multimedia:
-                    var multimediaGroup = mapping.MultimediaGroup;
-                    switch (multimediaGroup.MultimediaAssignment)
+                    switch (mapping.MultimediaGroup.MultimediaAssignment)
                     {
                         case MultimediaAssignment.GlobalShortcut:
                         case MultimediaAssignment.WindowShortcut:
@@ -105,8 +102,7 @@ namespace Ixtelin.Synapse3.KeyboardViewModel
             // One unsupported event rejects the whole macro; an empty macro passes.
             foreach (var macroEvent in macro.MacroEvents)
             {
-                var macroEventType = macroEvent.Type;
-                switch (macroEventType)
+                switch (macroEvent.Type)
                 {
                     case MacroEventType.Text:
                     case MacroEventType.Key:
