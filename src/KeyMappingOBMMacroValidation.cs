@@ -91,12 +91,10 @@ namespace Ixtelin.Synapse3.KeyboardViewModel
 
         public bool IsValid(Macro macro)
         {
-            var result = true;
             var device = DeviceHelper.GetDeviceInstance((Contract.Common.Device)ApplicationSetting.GetApplicationSettingInstance().CurrentDevice);
             if (!device.IsOBMSupported)
             {
-                result = false;
-                return result;
+                return false;
             }
 
             // One unsupported event rejects the whole macro; an empty macro passes.
@@ -121,7 +119,7 @@ namespace Ixtelin.Synapse3.KeyboardViewModel
                 }
             }
 
-            return result;
+            return true;
         }
 
         public bool IsValid(DialMulitFunctionOptions multiDialOption)
